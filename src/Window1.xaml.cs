@@ -13,13 +13,11 @@ namespace Wpf3FD
             InitializeComponent();
 
             txtTitle.Text = wPF3DChart1.ChartTitle.ToString();
-            textBox2.Text = wPF3DChart1.XValuesInput.ToString();
-            textBox3.Text = wPF3DChart1.YValuesInput.ToString();
-            textBox4.Text = wPF3DChart1.ZValuesInput.ToString();
-            // textBox5 holds the Y axis colour and textBox1 the X; Update reads them back the same
-            // way.
-            textBox5.Text = wPF3DChart1.YAxisColor.ToString();
-            textBox1.Text = wPF3DChart1.XAxisColor.ToString();
+            txtXValues.Text = wPF3DChart1.XValuesInput.ToString();
+            txtYValues.Text = wPF3DChart1.YValuesInput.ToString();
+            txtZValues.Text = wPF3DChart1.ZValuesInput.ToString();
+            txtYAxisColor.Text = wPF3DChart1.YAxisColor.ToString();
+            txtXAxisColor.Text = wPF3DChart1.XAxisColor.ToString();
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -30,11 +28,11 @@ namespace Wpf3FD
         public void Update()
         {
             wPF3DChart1.ChartTitle = txtTitle.Text.ToString();
-            wPF3DChart1.XValuesInput = textBox2.Text.ToString();
-            wPF3DChart1.YValuesInput = textBox3.Text.ToString();
-            wPF3DChart1.ZValuesInput = textBox4.Text.ToString();
-            wPF3DChart1.YAxisColor = textBox5.Text.ToString ();
-            wPF3DChart1.XAxisColor = textBox1.Text.ToString();
+            wPF3DChart1.XValuesInput = txtXValues.Text.ToString();
+            wPF3DChart1.YValuesInput = txtYValues.Text.ToString();
+            wPF3DChart1.ZValuesInput = txtZValues.Text.ToString();
+            wPF3DChart1.YAxisColor = txtYAxisColor.Text.ToString();
+            wPF3DChart1.XAxisColor = txtXAxisColor.Text.ToString();
 
             // Redraw once, after every property holds the new text.
             wPF3DChart1.Update();
